@@ -18,6 +18,8 @@ using BandObjectLib;
 using SEO_Toolbar_v2.PopupForms;
 using SEO_Toolbar_Parsing_Lib_v2;
 using XCrypt;
+using HtmlDocument = HtmlParserLibrary.HtmlDocument;
+using HtmlElement = HtmlParserLibrary.HtmlElement;
 
 namespace SEO_Toolbar_v2
 {
@@ -1186,6 +1188,13 @@ namespace SEO_Toolbar_v2
 					if(this.multiThreadTargetData != "")
 						this.multiThreadTargetData += "|";
 					this.multiThreadTargetData += "Google Index$" + fIndex;
+				}
+				if(code == 6)
+				{
+					string dmozInclusion = t.StrData;
+					if(this.multiThreadTargetData != "")
+						this.multiThreadTargetData += "|";
+					this.multiThreadTargetData += "Dmoz Inclusion$" + dmozInclusion;
 				}
 				if(code == 7)
 				{
