@@ -7,9 +7,10 @@
 set -e
 cd "$(dirname "$0")"
 if [ -z "$IN_HOSTS_NAMESPACE" ]; then
-	if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
+	packages="mono-devel libmono-system-windows-forms4.0-cil libmono-system-web4.0-cil xvfb xauth libgdiplus"
+	if ! dpkg -s $packages >/dev/null 2>&1; then
 		apt-get update
-		DEBIAN_FRONTEND=noninteractive apt-get install -y mono-devel libmono-system-windows-forms4.0-cil libmono-system-web4.0-cil xvfb xauth libgdiplus
+		DEBIAN_FRONTEND=noninteractive apt-get install -y $packages
 	fi
 	dotnet build SEO_Toolbar.slnx
 	IN_HOSTS_NAMESPACE=1 exec unshare -m bash "$0" "$@"
