@@ -412,7 +412,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
 			foreach(ToolBase instance in popupMenuTool.Tools)
 			{
-				ToolBase tool = tools[instance.Key] != null ? tools[instance.Key] : instance;
+				ToolBase tool = tools[instance.Key] ?? instance;
 				Appearance appearance = tool.SharedProps.AppearancesSmall.Appearance;
 				if(instance.InstanceProps.IsFirstInGroup)
 					menu.Items.Add(new ToolStripSeparator());
