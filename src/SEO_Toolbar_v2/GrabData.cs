@@ -369,7 +369,7 @@ namespace SEO_Toolbar_v2
 				return ggOb.cacheDate(regularExpressions[1]);	
 			}
 			catch
-			{return "2000-01-01";}
+			{return "No";}
 		}
 
 		// Private method

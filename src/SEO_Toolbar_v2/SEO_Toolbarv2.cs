@@ -896,9 +896,9 @@ namespace SEO_Toolbar_v2
 					this.multiThreadTargetData += keys[i] + " : " + response.Headers[keys[i]] + "\r\n\r\n";
 				}
 			}
-			catch
+			catch(Exception e)
 			{
-				
+				MessageBox.Show(e.ToString());
 			}
 			finally
 			{
@@ -1081,12 +1081,14 @@ namespace SEO_Toolbar_v2
 			{
 				if(MessageBox.Show("Oops! It appears one or more config files are missing.  Allow me to grab config files?  Toolbar won't work properly without them.", "Example Corp. Toolbar v2.0", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes )
 				{
-					CheckDirectories();
-					return GetRegularExpressions();
+					DownloadNewRegexFile();
+					return this.regularExpressions;
 				}
 			}
 			finally
 			{
+				if(tr != null)
+					tr.Close();
 				if(sr !=null )
 					sr.Close();
 			}
@@ -1094,7 +1096,7 @@ namespace SEO_Toolbar_v2
 			if(decryptRegEx != null)
 				return decryptRegEx;
 			else
-				throw new Exception("regex was null, did not get to set, set defaults");
+				return new string[10];
 		}
 
 
@@ -1470,7 +1472,9 @@ namespace SEO_Toolbar_v2
 			PopupForms.OptionsForm optionsForm = new PopupForms.OptionsForm();
 			optionsForm.TopMost = true;
 			optionsForm.ShowDialog();
+			int engineIndex = Array.IndexOf(EngineURLs, currentEngineURL);
 			SetEngineUrls();
+			currentEngineURL = EngineURLs[engineIndex];
 		}
 
 		private void LoadEngineDataForm()
@@ -1715,7 +1719,7 @@ namespace SEO_Toolbar_v2
 			
 			try
 			{
-				RedirectToURL("http://www.toolhost.example/SiteAnalyzer/SiteAnalyzer.aspx?url=" + Explorer.LocationURL);
+				RedirectToURL("http://www.toolhost.example/SiteAnalyzer/SiteAnalyzer.aspx?url=" + HttpUtility.UrlEncode(Explorer.LocationURL));
 			}
 			catch(Exception e)
 			{

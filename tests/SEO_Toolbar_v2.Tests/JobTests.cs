@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using ExampleHost;
 using Infragistics.Win.UltraWinToolbars;
 using NUnit.Framework;
 
@@ -27,6 +29,15 @@ namespace SEO_Toolbar_v2.Tests
 			UltraToolbarsManager manager = (UltraToolbarsManager)typeof(SEO_Toolbarv2).GetField("ultraToolbarsManager1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(toolbar);
 			Assert.That(manager.Tools["Google"].SharedProps.AppearancesSmall.Appearance, Is.Not.Null);
 			Assert.That(manager.Tools["Yahoo"].SharedProps.AppearancesSmall.Appearance, Is.Null);
+
+			// No to the first start's question still starts the toolbar; Yes to a broken pattern file fetches it anew.
+			host.Dispose();
+			Environment.CurrentDirectory = Directory.CreateDirectory("again").FullName;
+			Assert.DoesNotThrow(delegate {Dialogs.Answer(delegate {host = new HostForm();}, DialogResult.No);});
+			host.Dispose();
+			File.WriteAllText(PatternFile, "GoogleRank$a$b");
+			Assert.That(Dialogs.Answer(delegate {host = new HostForm();}, DialogResult.Yes), Has.Count.EqualTo(1));
+			Assert.That(File.ReadAllText(PatternFile), Does.StartWith("GoogleLinksAndIndex$"));
 		}
 
 		[Test]
@@ -112,7 +123,7 @@ namespace SEO_Toolbar_v2.Tests
 			Assert.That(Location, Is.EqualTo("http://validator.w3.org/check?uri=http%3a%2f%2fwww.bluewidgets.example%2f"));
 			Navigate(Site);
 			Choose("btnSiteData", "Site Analyzer");
-			Assert.That(Location, Is.EqualTo("http://www.toolhost.example/SiteAnalyzer/SiteAnalyzer.aspx?url=" + Site));
+			Assert.That(Location, Is.EqualTo("http://www.toolhost.example/SiteAnalyzer/SiteAnalyzer.aspx?url=http%3a%2f%2fwww.bluewidgets.example%2f"));
 		}
 
 		[Test]
