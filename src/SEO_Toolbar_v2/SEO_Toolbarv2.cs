@@ -10,7 +10,6 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
-using System.Web;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolbars;
 using HtmlParserLibrary;
@@ -163,7 +162,7 @@ namespace SEO_Toolbar_v2
 
 			Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(SEO_Toolbarv2));
-			appearance1.Image = ((object)(resources.GetObject("appearance1.Image")));
+			appearance1.Image = resources.GetObject("appearance1.Image");
 			toolBase.SharedProps.AppearancesSmall.Appearance = appearance1;
 		}
 
@@ -888,8 +887,7 @@ namespace SEO_Toolbar_v2
 
 				response = request.GetResponse();
 
-				string[] keys = new string[response.Headers.Count];
-				keys = response.Headers.AllKeys;
+				string[] keys = response.Headers.AllKeys;
 
 				for(int i = 0; i < keys.Length; i++)
 				{
@@ -1366,11 +1364,11 @@ namespace SEO_Toolbar_v2
 				string dFrRes = "{0:#.##%}";
 
 				if(titleLength != 0)
-					titlePer = (double)(numOccurrencesInTitle*this.currentKeyword.Length/((double)this.titleLength));
+					titlePer = numOccurrencesInTitle*this.currentKeyword.Length/((double)this.titleLength);
 				if(metaLength != 0)
-					metaPer = (double)(numOccurrencesInMeta*this.currentKeyword.Length/((double)this.metaLength));
+					metaPer = numOccurrencesInMeta*this.currentKeyword.Length/((double)this.metaLength);
 				if(bodyLength != 0)
-					bodyPer = (double)(numOccurrencesInBody*this.currentKeyword.Length/((double)this.bodyLength));
+					bodyPer = numOccurrencesInBody*this.currentKeyword.Length/((double)this.bodyLength);
 
 				string titlePerString = String.Format(dFrRes, titlePer);
 
@@ -1566,7 +1564,6 @@ namespace SEO_Toolbar_v2
 				if(tw != null)
 					tw.Close();
 
-				this.regularExpressions = null;
 				this.regularExpressions = GetRegularExpressions();
 			}
 		}
@@ -1744,14 +1741,13 @@ namespace SEO_Toolbar_v2
 					domain = domain.Substring(4, domain.Length - 4);
 				}
 
-				System.Net.IPHostEntry entry;
-				entry = System.Net.Dns.GetHostByName("www." + domain);
+				System.Net.IPHostEntry entry = System.Net.Dns.GetHostByName("www." + domain);
 				System.Net.IPAddress[] address = entry.AddressList;
 				string display = "IP Address list for: " + domain;
                 
 				for(int i=0;i<address.Length;i++)
 				{
-					display +="\n" + address[i].ToString();;
+					display +="\n" + address[i].ToString();
 				}
                 
 				MessageBox.Show(display, "IP Address(es) of URL", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -2003,7 +1999,6 @@ namespace SEO_Toolbar_v2
 							PerformSearch();
 							break;
 						default:
-							string redirectURL = @"http://www.google.com/search?hl=en&lr=&q=" + txtSearchInput.Text;
 							break;
 					}
 					break;
@@ -2020,7 +2015,7 @@ namespace SEO_Toolbar_v2
 		{
 			try
 			{
-				currentURL = Explorer.IWebBrowser_get_LocationURL().ToString();
+				currentURL = Explorer.IWebBrowser_get_LocationURL();
 				currentURL = currentURL.Replace("http://", "");
 				Cursor.Current = Cursors.WaitCursor;
 				
