@@ -1106,11 +1106,11 @@ namespace SEO_Toolbar_v2
    
    
 			int numOfThreads = 0;
-			ArrayList temp = new ArrayList();
+			ArrayList lookups = new ArrayList();
    
 			GrabData grabData; 
 
-			string formatD = "{0:###,###,##0}";
+			string numberFormat = "{0:###,###,##0}";
 
 			Match m = Regex.Match(Explorer.IWebBrowser_get_LocationURL(), urlRegexPattern);
 			string domain = m.Groups["a0"].Value;
@@ -1125,7 +1125,7 @@ namespace SEO_Toolbar_v2
 			for(int x = 0;x < engineCodes.Count;x++)
 			{
 				grabData = new GrabData((int)engineCodes[x], domain, regularExpressions);
-				temp.Add(grabData);
+				lookups.Add(grabData);
 				numOfThreads++;
 				th[x] = new Thread(new ThreadStart(grabData.Retrieve));
 				th[x].Start();
@@ -1139,14 +1139,14 @@ namespace SEO_Toolbar_v2
 
 			this.multiThreadTargetData = "";
 
-			for(int x = 0;x < temp.Count;x++)
+			for(int x = 0;x < lookups.Count;x++)
 			{
-				GrabData t = (GrabData)temp[x];
+				GrabData t = (GrabData)lookups[x];
 				int code = t.Code;
 				if( code == 1)
 				{
 					int index = t.IntData;
-					string fIndex = String.Format(formatD, Convert.ToDouble(index));
+					string fIndex = String.Format(numberFormat, Convert.ToDouble(index));
            
 					if(this.multiThreadTargetData != "")
 						this.multiThreadTargetData += "|";
@@ -1156,7 +1156,7 @@ namespace SEO_Toolbar_v2
 				{
 
 					int index = t.IntData;
-					string fIndex = String.Format(formatD, Convert.ToDouble(index));
+					string fIndex = String.Format(numberFormat, Convert.ToDouble(index));
            
 					if(this.multiThreadTargetData != "")
 						this.multiThreadTargetData += "|";
@@ -1166,7 +1166,7 @@ namespace SEO_Toolbar_v2
 				{
 
 					int index = t.IntData;
-					string fIndex = String.Format(formatD, Convert.ToDouble(index));
+					string fIndex = String.Format(numberFormat, Convert.ToDouble(index));
            
 					if(this.multiThreadTargetData != "")
 						this.multiThreadTargetData += "|";
@@ -1175,7 +1175,7 @@ namespace SEO_Toolbar_v2
 				if(code == 4)
 				{
 					int index = t.IntData;
-					string fIndex = String.Format(formatD, Convert.ToDouble(index));
+					string fIndex = String.Format(numberFormat, Convert.ToDouble(index));
            
 					if(this.multiThreadTargetData != "")
 						this.multiThreadTargetData += "|";
@@ -1184,7 +1184,7 @@ namespace SEO_Toolbar_v2
 				if(code == 5)
 				{
 					int index = t.IntData;
-					string fIndex = String.Format(formatD, Convert.ToDouble(index));
+					string fIndex = String.Format(numberFormat, Convert.ToDouble(index));
 					if(this.multiThreadTargetData != "")
 						this.multiThreadTargetData += "|";
 					this.multiThreadTargetData += "Google Index$" + fIndex;
@@ -1199,7 +1199,7 @@ namespace SEO_Toolbar_v2
 				if(code == 7)
 				{
 					int index = t.IntData;
-					string fIndex = String.Format(formatD, Convert.ToDouble(index));
+					string fIndex = String.Format(numberFormat, Convert.ToDouble(index));
 					if(this.multiThreadTargetData != "")
 						this.multiThreadTargetData += "|";
 					this.multiThreadTargetData += "Yahoo! Index$" + fIndex;
@@ -1207,7 +1207,7 @@ namespace SEO_Toolbar_v2
 				if(code == 8)
 				{
 					int index = t.IntData;
-					string fIndex = String.Format(formatD, Convert.ToDouble(index));
+					string fIndex = String.Format(numberFormat, Convert.ToDouble(index));
 
 					if(this.multiThreadTargetData != "")
 						this.multiThreadTargetData += "|";
@@ -1216,7 +1216,7 @@ namespace SEO_Toolbar_v2
 				if(code == 9)
 				{
 					int index = t.IntData;
-					string fIndex = String.Format(formatD, Convert.ToDouble(index));
+					string fIndex = String.Format(numberFormat, Convert.ToDouble(index));
            
 					if(this.multiThreadTargetData != "")
 						this.multiThreadTargetData += "|";
@@ -1260,7 +1260,7 @@ namespace SEO_Toolbar_v2
    
    
 			int numOfThreads = 0;
-			ArrayList temp = new ArrayList();
+			ArrayList lookups = new ArrayList();
    
 			GrabData t; 
 
@@ -1276,17 +1276,17 @@ namespace SEO_Toolbar_v2
 			{
 
 				t = new GrabData(13, domain, this.txtSearchInput.Text,regularExpressions);
-				temp.Add(t);
+				lookups.Add(t);
 				numOfThreads++;
 				th[0] = new Thread(new ThreadStart(t.Retrieve));
 				th[0].Start();
 				t = new GrabData(14, domain, this.txtSearchInput.Text,regularExpressions);
-				temp.Add(t);
+				lookups.Add(t);
 				numOfThreads++;
 				th[1] = new Thread(new ThreadStart(t.Retrieve));
 				th[1].Start();
 				t = new GrabData(15, domain, this.txtSearchInput.Text,regularExpressions);
-				temp.Add(t);
+				lookups.Add(t);
 				numOfThreads++;
 				th[2] = new Thread(new ThreadStart(t.Retrieve));
 				th[2].Start();
@@ -1302,7 +1302,7 @@ namespace SEO_Toolbar_v2
 				else
 					return;
             
-				temp.Add(t);
+				lookups.Add(t);
 				numOfThreads++;
 				th[0] = new Thread(new ThreadStart(t.Retrieve));
 				th[0].Start();
@@ -1315,9 +1315,9 @@ namespace SEO_Toolbar_v2
 
 			this.multiThreadTargetData = "";
 
-			for(int x = 0;x < temp.Count;x++)
+			for(int x = 0;x < lookups.Count;x++)
 			{
-				GrabData data = (GrabData)temp[x];
+				GrabData data = (GrabData)lookups[x];
 				int code1 = data.Code;
 				if(code1 == 13)
 					this.multiThreadTargetData += "Google$" + data.StrData;
@@ -1361,7 +1361,7 @@ namespace SEO_Toolbar_v2
 				double titlePer = 0;
 				double metaPer = 0;
 				double bodyPer = 0;
-				string dFrRes = "{0:#.##%}";
+				string percentFormat = "{0:#.##%}";
 
 				if(titleLength != 0)
 					titlePer = numOccurrencesInTitle*this.currentKeyword.Length/((double)this.titleLength);
@@ -1370,21 +1370,21 @@ namespace SEO_Toolbar_v2
 				if(bodyLength != 0)
 					bodyPer = numOccurrencesInBody*this.currentKeyword.Length/((double)this.bodyLength);
 
-				string titlePerString = String.Format(dFrRes, titlePer);
+				string titlePerString = String.Format(percentFormat, titlePer);
 
 				if(titlePerString == "%")
 					titlePerString = "0.00%";
 				else if(titlePerString[0] == '.')
 					titlePerString = "0" + titlePerString;
 
-				string metaPerString = String.Format(dFrRes, metaPer);
+				string metaPerString = String.Format(percentFormat, metaPer);
 				
 				if(metaPerString == "%")
 					metaPerString = "0.00%";
 				else if(metaPerString[0] == '.')
 					metaPerString = "0" + metaPerString;
 
-				string bodyPerString = String.Format(dFrRes, bodyPer);
+				string bodyPerString = String.Format(percentFormat, bodyPer);
 
 				if(bodyPerString == "%")
 					bodyPerString = "0.00%";
@@ -1547,9 +1547,9 @@ namespace SEO_Toolbar_v2
 				request.Timeout = timeout * 1000;
 				response = request.GetResponse();
 
-				string reader = new StreamReader(response.GetResponseStream()).ReadToEnd();
+				string fileText = new StreamReader(response.GetResponseStream()).ReadToEnd();
 				tw = new StreamWriter(filename, false);
-				tw.Write(reader);
+				tw.Write(fileText);
 
 			}
 			catch(Exception e)
